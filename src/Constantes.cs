@@ -20,7 +20,7 @@ namespace Publicacao
 
         public static string PanelAtual { get; set; }
 
-        public static bool PixeonIdValidado { get; set; }
+        public static bool VelvibexIdValidado { get; set; }
 
         public static string PathProduto { get; set; }
 
@@ -175,7 +175,7 @@ namespace Publicacao
         public static string TeleConsulta => "TELECONSULTA";
         public static string PepWeb => "PEPWEB";
         public static byte[] Download { get; set; }
-        public static string PixeonId { get; set; }
+        public static string VelvibexId { get; set; }
         public static string UrlCrmStatus { get; set; }
         public static string Token { get; set; }
         public static DateTime TokenDataCriacao { get; set; }
