@@ -43,6 +43,9 @@ namespace Publicacao
 
         private delegate void ProcessDelegate();
 
+        //conexão consultada, entregue aos serviços.
+        private MultiConexao conn = new MultiConexao();
+
         public FormDefault()
         {
             // The ID starts unvalidated on every launch. Only a successful
@@ -459,7 +462,7 @@ namespace Publicacao
             lblStatus.Visible = true;
             List<MultiConexao> mConexoes = Constantes.MultiConexoes;
             string ret = string.Empty;
-            MultiConexao conn = new MultiConexao();
+            conn = new MultiConexao();
 
             // A fresh MultiConexao is replaced only when there is at most one configured
             // connection. With several, the empty instance is used as it stands.
@@ -470,6 +473,7 @@ namespace Publicacao
             conn.RecuperarConcatenado();
             ConexaoDBService cdbservice = new ConexaoDBService(conn);
             UtilitarioService util = new UtilitarioService();
+            util.setMultiConexao(conn);
             util.setPathIni(Constantes.PathIni);
 
             GrProComService grprocomService = new GrProComService(cdbservice);
@@ -838,6 +842,7 @@ namespace Publicacao
             {
                 UtilitarioService util = new UtilitarioService();
                 Constantes.VelvibexId = txtVelvibexId.Text;
+                util.setMultiConexao(conn);
                 util.setPathIni(Constantes.PathIni);
                 // The DbSync token is obtained here because Download2 builds its Authorization
                 // header from Constantes.TokenDbSync.
