@@ -746,8 +746,8 @@ namespace Publicacao.Servicos
         }
 
         /// <summary>
-        /// Throws from Add if a pool of that name already exists. The enable32bitOn64 argument is
-        /// not used; 32-bit mode is always on.
+        /// Throws from Add if a pool of that name already exists. 32-bit mode follows
+        /// enable32bitOn64.
         /// </summary>
         public void CreateAppPool(string poolname, bool enable32bitOn64, ManagedPipelineMode mode, string runtimeVersion = "v4.0")
         {
@@ -755,7 +755,7 @@ namespace Publicacao.Servicos
             {
                 var appPool = serverManager.ApplicationPools.Add(poolname);
                 appPool.ManagedRuntimeVersion = runtimeVersion;
-                appPool.Enable32BitAppOnWin64 = true;
+                appPool.Enable32BitAppOnWin64 = enable32bitOn64;
                 appPool.ManagedPipelineMode = mode;
                 appPool.StartMode = StartMode.AlwaysRunning;
                 // A zero idle timeout and zero recycling interval disable both idle shutdown and
