@@ -14,7 +14,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
-using System.Web;
 
 namespace ServicosWeb
 {
@@ -128,9 +127,11 @@ namespace ServicosWeb
 
         private void Token(HttpListenerRequest pedido, string corpo, ref int status, ref byte[] resposta)
         {
-            var campos = HttpUtility.ParseQueryString(corpo);
-            if (campos["client_id"] != (string)credenciais["client_id"] || campos["client_secret"] != (string)credenciais["client_secret"]
-                || campos["scope"] != (string)credenciais["scope"] || pedido.Headers["Px-Subscription-Key"] != (string)credenciais["sub_key"])
+            var campos = corpo.Split('&').Select(c => c.Split(new[] { '=' }, 2)).Where(c => c.Length == 2)
+                .ToDictionary(c => Uri.UnescapeDataString(c[0]), c => Uri.UnescapeDataString(c[1].Replace('+', ' ')));
+            if (!campos.TryGetValue("client_id", out string id) || id != (string)credenciais["client_id"]
+                || !campos.TryGetValue("client_secret", out string segredo) || segredo != (string)credenciais["client_secret"]
+                || !campos.TryGetValue("scope", out string escopo) || escopo != (string)credenciais["scope"] || pedido.Headers["Px-Subscription-Key"] != (string)credenciais["sub_key"])
             {
                 status = Negado(out resposta);
                 return;
