@@ -113,7 +113,7 @@ namespace ServicosWeb
                     Pacote(JObject.Parse(corpo), ref status, ref resposta);
                 }
             }
-            catch (JsonException)
+            catch (Exception)
             {
                 status = 400;
                 resposta = Encoding.UTF8.GetBytes("{\"message\":\"Corpo inválido.\"}");
