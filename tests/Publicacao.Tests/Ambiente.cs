@@ -64,31 +64,51 @@ namespace Publicacao.Tests
             return (T)form.Controls.Find(nome, true).Single();
         }
 
+        private static readonly Control Interface = IniciarInterface();
+
         /// <summary>
-        /// Opens the window as Program does, with a message loop on a thread of its own, runs the
-        /// test against it and closes it.
+        /// One thread with a message loop, as the program has, on which every window opens.
+        /// </summary>
+        private static Control IniciarInterface()
+        {
+            Control ancora = null;
+            var pronta = new ManualResetEvent(false);
+            var thread = new Thread(() =>
+            {
+                ancora = new Control();
+                ancora.CreateControl();
+                pronta.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            pronta.WaitOne();
+            return ancora;
+        }
+
+        /// <summary>
+        /// Opens the window on the interface thread, runs the test against it and, once its
+        /// background work is over, closes it.
         /// </summary>
         public static void Janela(Func<Form> criar, Action<Form> teste)
         {
             Form form = null;
-            var aberta = new ManualResetEvent(false);
-            var thread = new Thread(() =>
+            Interface.Invoke((Action)(() =>
             {
                 form = criar();
-                form.Shown += (s, e) => aberta.Set();
-                Application.Run(form);
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(aberta.WaitOne(TimeSpan.FromSeconds(30)));
+                form.Show();
+            }));
             try
             {
                 teste(form);
             }
             finally
             {
-                if (!form.IsDisposed) form.Invoke((Action)form.Close);
-                thread.Join();
+                if (!form.IsDisposed)
+                {
+                    EsperarFundo(() => !Controle<PictureBox>(form, "pictureLoading").Visible);
+                    Interface.Invoke((Action)form.Close);
+                }
             }
         }
 
@@ -97,25 +117,36 @@ namespace Publicacao.Tests
         /// </summary>
         public static void Na(Form form, Action passo)
         {
-            form.Invoke(passo);
+            Interface.Invoke(passo);
         }
 
         /// <summary>
         /// Waits until the condition holds, for 30 seconds at the most.
         /// </summary>
-        public static bool Esperar(Func<bool> condicao)
+        public static bool Esperar(Func<bool> condicao, int segundos = 30)
         {
             var relogio = Stopwatch.StartNew();
-            while (!condicao() && relogio.Elapsed < TimeSpan.FromSeconds(30))
+            while (!condicao() && relogio.Elapsed < TimeSpan.FromSeconds(segundos))
             {
                 Thread.Sleep(20);
             }
             return condicao();
         }
 
+        /// <summary>
+        /// Waits on the interface thread, so that it paints nothing while the window's background
+        /// work sets its controls: Mono's drawing is not safe across threads.
+        /// </summary>
+        public static bool EsperarFundo(Func<bool> condicao)
+        {
+            bool resultado = false;
+            Interface.Invoke((Action)(() => resultado = Esperar(condicao)));
+            return resultado;
+        }
+
         public static void Esperar(Control controle, string texto)
         {
-            Esperar(() => controle.Text == texto);
+            EsperarFundo(() => controle.Text == texto);
             Assert.Equal(texto, controle.Text);
         }
 
@@ -126,14 +157,14 @@ namespace Publicacao.Tests
         public static List<string> Mensagens(Form form, Action passo, int quantas)
         {
             var mensagens = new List<string>();
-            form.BeginInvoke(passo);
+            Interface.BeginInvoke(passo);
             var relogio = Stopwatch.StartNew();
             while (mensagens.Count < quantas && relogio.Elapsed < TimeSpan.FromSeconds(30))
             {
                 foreach (Form caixa in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     mensagens.Add((string)caixa.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(caixa));
-                    caixa.Invoke((Action)caixa.Close);
+                    Interface.Invoke((Action)caixa.Close);
                 }
                 Thread.Sleep(50);
             }

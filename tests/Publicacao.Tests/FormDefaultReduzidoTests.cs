@@ -66,24 +66,33 @@ namespace Publicacao.Tests
         [InlineData(typeof(FormDefaultReduzido))]
         public void Janela_AbreComImagensArrastaMinimizaEFecha(Type tipo)
         {
-            Ambiente.EscreverIni("[SMART]\n");
+            Ambiente.EscreverIni(Ambiente.IniUmaConexao);
+            Ambiente.PrepararBanco(null);
             Ambiente.Janela(() => (Form)Activator.CreateInstance(tipo), form =>
             {
+                Assert.True(Ambiente.EsperarFundo(() => Ambiente.Controle<Label>(form, "lblDescricaoFooter").Text.StartsWith("Favor informar o Velvibex Id")));
                 Assert.NotNull(form.Icon);
                 Assert.NotNull(Ambiente.Controle<PictureBox>(form, "pictureBox1").Image);
                 Assert.NotNull(Ambiente.Controle<PictureBox>(form, "pictureLoading").Image);
                 var cabecalho = Ambiente.Controle<Panel>(form, "panel_header");
-                Point inicio = form.Location;
+                Point inicio = Point.Empty, fim = Point.Empty;
                 Ambiente.Na(form, () =>
                 {
+                    inicio = form.Location;
                     Ambiente.Evento(cabecalho, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
                     Ambiente.Evento(cabecalho, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 40, 30, 0));
                     Ambiente.Evento(cabecalho, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 40, 30, 0));
+                    fim = form.Location;
                 });
-                Assert.Equal(new Point(inicio.X + 30, inicio.Y + 20), form.Location);
+                Assert.Equal(new Point(inicio.X + 30, inicio.Y + 20), fim);
 
-                Ambiente.Na(form, () => Ambiente.Controle<Button>(form, "button3").PerformClick());
-                Assert.True(Ambiente.Esperar(() => form.WindowState == FormWindowState.Minimized));
+                // The window manager may not have taken the new window yet; a person would click again.
+                for (int vez = 0; vez < 3 && form.WindowState != FormWindowState.Minimized; vez++)
+                {
+                    Ambiente.Na(form, () => Ambiente.Controle<Button>(form, "button3").PerformClick());
+                    Ambiente.Esperar(() => form.WindowState == FormWindowState.Minimized, 5);
+                }
+                Assert.Equal(FormWindowState.Minimized, form.WindowState);
                 Ambiente.Na(form, () => Ambiente.Controle<Button>(form, "bt_fechar").PerformClick());
                 Assert.True(Ambiente.Esperar(() => form.IsDisposed));
             });

@@ -64,7 +64,7 @@ namespace Publicacao.Tests
                     Ambiente.Controle<TextBox>(form, "txtPorta").Text = "8080";
                     botao.PerformClick();
                 });
-                Assert.True(Ambiente.Esperar(() => !progresso.Visible));
+                Assert.True(Ambiente.EsperarFundo(() => !progresso.Visible));
                 Assert.Equal("Status: Processo concluído.", status.Text);
 
                 Assert.True(File.Exists(Path.Combine(pasta, "gerenciamentopixeon", "index.html")));
