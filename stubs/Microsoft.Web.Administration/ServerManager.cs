@@ -13,7 +13,7 @@ namespace Microsoft.Web.Administration
 {
     public enum ManagedPipelineMode { Integrated, Classic }
 
-    public enum StartMode { OnDemand, AlwaysRunning }
+    public enum StartMode { AlwaysRunning }
 
     public class ServerManager : IDisposable
     {
@@ -106,7 +106,7 @@ namespace Microsoft.Web.Administration
 
     public class ProcessModel
     {
-        public TimeSpan IdleTimeout { get; set; } = TimeSpan.FromMinutes(20);
+        public TimeSpan IdleTimeout { get; set; }
     }
 
     public class Recycling
@@ -116,7 +116,7 @@ namespace Microsoft.Web.Administration
 
     public class PeriodicRestart
     {
-        public TimeSpan Time { get; set; } = TimeSpan.FromMinutes(1740);
+        public TimeSpan Time { get; set; }
     }
 
     public class SiteCollection : List<Site>

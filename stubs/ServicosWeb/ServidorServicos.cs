@@ -1,8 +1,8 @@
 // Stand-in for the vendor's web services, which cannot be had here: the token service and the
 // CRM search (base URL and paths from the gr_pro_com row) and the DbSync API (App.config
 // DbSyncApiUrl). It listens on localhost at the port it is given and reads its data from the
-// folder dados/ beside this file: the accepted credentials, the CRM accounts and the files of
-// each product package, as pacotes/<nome>/<versao>/.
+// folder it is given (dados/ beside this file): the accepted credentials, the CRM accounts and
+// the files of each product package, as pacotes/<nome>/<versao>/.
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -42,8 +42,7 @@ namespace ServicosWeb
 
         public static void Main(string[] args)
         {
-            string pasta = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dados");
-            new ServidorServicos(int.Parse(args[0]), pasta).Iniciar();
+            new ServidorServicos(int.Parse(args[0]), args[1]).Iniciar();
             Console.WriteLine("Serviços web ouvindo em http://localhost:" + args[0]);
             Thread.Sleep(Timeout.Infinite);
         }
@@ -61,11 +60,6 @@ namespace ServicosWeb
                     ThreadPool.QueueUserWorkItem(_ => Atender(contexto));
                 }
             }) { IsBackground = true }.Start();
-        }
-
-        public void Parar()
-        {
-            listener.Close();
         }
 
         private void Atender(HttpListenerContext contexto)

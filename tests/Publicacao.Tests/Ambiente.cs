@@ -35,11 +35,11 @@ namespace Publicacao.Tests
         }
 
         /// <summary>
-        /// Applies the seed, points gr_pro_com at the test port and leaves the given identifier in cfg.
+        /// Applies the seed, points gr_pro_com at the test port, leaves the given identifier in cfg
+        /// and sets the IIS stand-in back to a fresh IIS.
         /// </summary>
         public static void PrepararBanco(string velvibexId)
         {
-            GC.KeepAlive(Servidor);
             var smart = new ConexaoDBService(Conexao).getInstacia();
             smart.Execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.sql")));
             smart.Consultar("update gr_pro_com set gr_pro_com_url = @p0, gr_pro_com_secret = @p1", "http://localhost:5091", "segredo-local");
@@ -121,7 +121,7 @@ namespace Publicacao.Tests
         }
 
         /// <summary>
-        /// Waits until the condition holds, for 30 seconds at the most.
+        /// Waits until the condition holds, for the given seconds at the most.
         /// </summary>
         public static bool Esperar(Func<bool> condicao, int segundos = 30)
         {
