@@ -186,9 +186,9 @@ namespace Publicacao.Servicos
             banco = _multiConexao.database;
             GrProComService grProComService = new GrProComService(conService);
             var configuracao = grProComService.ObterConfiguracaoPorProduto(Constantes.Smart, Constantes.ambiente);
-            // Values are concatenated without URL encoding, so characters such as & or = in the
-            // stored secret would change the form fields.
-            string body = "scope=" + configuracao.gr_pro_com_scope + "&client_id=" + configuracao.gr_pro_com_client_id + "&client_secret=" + configuracao.gr_pro_com_secret;
+            // Values are URL-encoded, so characters such as & or = in the stored secret stay
+            // inside their form field.
+            string body = "scope=" + WebUtility.UrlEncode(configuracao.gr_pro_com_scope) + "&client_id=" + WebUtility.UrlEncode(configuracao.gr_pro_com_client_id) + "&client_secret=" + WebUtility.UrlEncode(configuracao.gr_pro_com_secret);
 
             string pxSubscriptionKeyName = "Px-Subscription-Key";
             string url = configuracao.gr_pro_com_url + configuracao.gr_pro_com_url_auth;
@@ -302,9 +302,8 @@ namespace Publicacao.Servicos
         }
 
         /// <summary>
-        /// Reads the whole response as text and converts it back to bytes with the system default
-        /// encoding before saving it to down\ under the application folder. Errors while writing
-        /// are ignored.
+        /// Streams the response through requisicaoDownload to down\ under the application folder,
+        /// so the bytes are written unchanged; a failure is logged.
         /// </summary>
         public void Download(string pixeonid, string clt_cod)
         {
@@ -324,23 +323,10 @@ namespace Publicacao.Servicos
                 clt_cod = clt_cod,
                 versao = Constantes.ProdutoVersao
             };
-            string[] sResult = requisicao(url, "POST", "application/json", "*/*", Serializar(gerenciadorLicencasDownload), headers);
-            if (sResult[0].ToUpper().Equals("OK"))
+            string[] sResult = requisicaoDownload(url, "POST", "application/json", "*/*", Serializar(gerenciadorLicencasDownload), headers);
+            if (!sResult[0].ToUpper().Equals("OK"))
             {
-                try
-                {
-                    //Criando download
-                    string appDirectory = System.IO.Path.Combine(AppContext.BaseDirectory, "down");
-                    if (!System.IO.Directory.Exists(appDirectory))
-                    {
-                        System.IO.Directory.CreateDirectory(appDirectory);
-                    }
-
-                    Constantes.PathProdutoZip = appDirectory + System.IO.Path.DirectorySeparatorChar + Constantes.ProdutoNomeZip;
-                    byte[] data = Encoding.Default.GetBytes(sResult[1]);
-                    System.IO.File.WriteAllBytes(Constantes.PathProdutoZip, data);
-                }
-                catch (Exception) { }
+                LogArquivo("Problemas ao realizar o download: " + sResult[0] + " - " + sResult[1] + " - " + sResult[2]);
             }
         }
         /// <summary>
@@ -463,7 +449,7 @@ namespace Publicacao.Servicos
                 {
                     System.Net.HttpWebResponse httpResponse = (System.Net.HttpWebResponse)response;
                     using (Stream data = response.GetResponseStream())
-                    using (var reader = new StreamReader(data, System.Text.Encoding.Default))
+                    using (var reader = new StreamReader(data, System.Text.Encoding.UTF8))
                     {
                         ret[0] = "ok";
                         ret[1] = reader.ReadToEnd();
@@ -779,39 +765,41 @@ namespace Publicacao.Servicos
 
 
 
-            ServerManager manager = new ServerManager();
-            if (!tipo)
+            using (ServerManager manager = new ServerManager())
             {
-                manager.Sites.Add(websiteName, protocolo, porta + hostname, phyPath);
-                manager.Sites[websiteName].ApplicationDefaults.ApplicationPoolName = appPool;
-                foreach (var app in manager.Sites[websiteName].Applications)
+                if (!tipo)
                 {
-                    app.ApplicationPoolName = appPool;
+                    manager.Sites.Add(websiteName, protocolo, porta + hostname, phyPath);
+                    manager.Sites[websiteName].ApplicationDefaults.ApplicationPoolName = appPool;
+                    foreach (var app in manager.Sites[websiteName].Applications)
+                    {
+                        app.ApplicationPoolName = appPool;
 
+                        try
+                        {
+                            // FirstOrDefault returns null when the attribute is missing, and the
+                            // resulting exception is swallowed, leaving preload disabled.
+                            app.Attributes.Where(x => x.Name.Equals("preloadEnabled")).FirstOrDefault().Value = true;
+                        }
+                        catch (Exception) { }
+                    }
+                }
+                else
+                {
+                    Site defaultSite = manager.Sites.First(s => s.Id == 1);
+                    var app = defaultSite.Applications.Add("/" + websiteName, phyPath);
+                    defaultSite.Applications["/" + websiteName].ApplicationPoolName = appPool;
                     try
                     {
-                        // FirstOrDefault returns null when the attribute is missing, and the
-                        // resulting exception is swallowed, leaving preload disabled.
-                        app.Attributes.Where(x => x.Name.Equals("preloadEnabled")).FirstOrDefault().Value = true;
+                        defaultSite.Applications["/" + websiteName].Attributes.Where(x => x.Name.Equals("preloadEnabled")).FirstOrDefault().Value = true;
                     }
                     catch (Exception) { }
+
+
                 }
+
+                manager.CommitChanges();
             }
-            else
-            {
-                Site defaultSite = manager.Sites.First(s => s.Id == 1);
-                var app = defaultSite.Applications.Add("/" + websiteName, phyPath);
-                defaultSite.Applications["/" + websiteName].ApplicationPoolName = appPool;
-                try
-                {
-                    defaultSite.Applications["/" + websiteName].Attributes.Where(x => x.Name.Equals("preloadEnabled")).FirstOrDefault().Value = true;
-                }
-                catch (Exception) { }
-
-
-            }
-
-            manager.CommitChanges();
         }
 
         public void LogArquivo(string pMensagem)

@@ -13,5 +13,5 @@ create table if not exists gr_pro_com (gr_pro_com_id serial primary key, gr_pro_
 insert into gr_pro_com (gr_pro_com_nome, gr_pro_com_tipo, gr_pro_com_client_id, gr_pro_com_sub_key, gr_pro_com_scope,
   gr_pro_com_secret, gr_pro_com_url, gr_pro_com_url_auth, gr_pro_com_url_search)
 select 'SMART', 'HOMOLOGACAO', 'smart-bootstrapper', 'chave-assinatura-local', 'crm.search',
-  'segredo-local', 'http://localhost:5081', '/oauth2/token', '/crm/search'
+  'segredo+local&1=', 'http://localhost:5081', '/oauth2/token', '/crm/search'
 where not exists (select 1 from gr_pro_com where gr_pro_com_nome = 'SMART' and gr_pro_com_tipo = 'HOMOLOGACAO');

@@ -42,7 +42,7 @@ namespace Publicacao.Tests
         {
             var smart = new ConexaoDBService(Conexao).getInstacia();
             smart.Execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.sql")));
-            smart.Consultar("update gr_pro_com set gr_pro_com_url = @p0, gr_pro_com_secret = @p1", "http://localhost:5091", "segredo-local");
+            smart.Consultar("update gr_pro_com set gr_pro_com_url = @p0, gr_pro_com_secret = @p1", "http://localhost:5091", "segredo+local&1=");
             smart.Consultar("update cfg set cfg_pixeonid = @p0", (object)velvibexId ?? DBNull.Value);
             File.Delete(Microsoft.Web.Administration.ServerManager.Arquivo);
         }

@@ -8,9 +8,13 @@ namespace Publicacao.Tests
     public class ServicosWebTests
     {
         [Fact]
-        public void Jwt_ComCredencialErradaNaoTrazToken()
+        public void Jwt_EnviaOSegredoComoCampoDeFormularioENaoTrazTokenComCredencialErrada()
         {
             Ambiente.PrepararBanco(null);
+            Constantes.Token = null;
+            Ambiente.Utilitario().jwt();
+            Assert.NotNull(Constantes.Token);
+
             new ConexaoDBService(Ambiente.Conexao).getInstacia().Consultar("update gr_pro_com set gr_pro_com_secret = @p0", "errado");
             Constantes.Token = null;
 
