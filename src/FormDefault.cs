@@ -83,8 +83,8 @@ namespace Publicacao
             // ConsultarInformacoesCliente runs on a thread-pool thread so the form can appear
             // while the lookup runs. noLoading calls EndInvoke, which is where any exception
             // thrown by the lookup is raised again.
-            pr.BeginInvoke(new AsyncCallback(this.noLoading), pr);
             CheckForIllegalCrossThreadCalls = false;
+            pr.BeginInvoke(new AsyncCallback(this.noLoading), pr);
         }
 
         private void CarregarProdutosDropDown()
@@ -217,9 +217,17 @@ namespace Publicacao
             if (result.IsCompleted)
             {
                 // EndInvoke must be called once per BeginInvoke. It rethrows on this callback
-                // thread any exception from the delegate.
+                // thread any exception from the delegate, which is shown in the footer.
                 ProcessDelegate del = (ProcessDelegate)result.AsyncState;
-                del.EndInvoke(result);
+                try
+                {
+                    del.EndInvoke(result);
+                }
+                catch (Exception ex)
+                {
+                    lblDescricaoFooter.Text = "Falha na execução: " + ex.Message;
+                    pictureLoading.Visible = false;
+                }
             }
         }
 
@@ -465,10 +473,17 @@ namespace Publicacao
             conn = new MultiConexao();
 
             // A fresh MultiConexao is replaced only when there is at most one configured
-            // connection. With several, the empty instance is used as it stands.
+            // connection. With several, the empty instance is used as it stands; with none, the
+            // user is told to configure them.
             if (mConexoes.Count() <= 1)
             {
                 conn = mConexoes.FirstOrDefault();
+            }
+            if (conn == null)
+            {
+                lblDescricaoFooter.Text = "Necessário configurar as conexões no appConfig(MultiConexao)";
+                pictureLoading.Visible = false;
+                return;
             }
             conn.RecuperarConcatenado();
             ConexaoDBService cdbservice = new ConexaoDBService(conn);
@@ -534,7 +549,7 @@ namespace Publicacao
             //busca informações básicas na API do CRM
             util.jwt();
             CrmSearchResponse dadosCLiente = util.getInfCLiente();
-            if (dadosCLiente != null)
+            if (dadosCLiente?.hits?.hits?.Count > 0)
             {
                 // Only the first search hit is used, so if the CRM returns several matches, the
                 // order of the response decides which customer is shown.
@@ -567,7 +582,7 @@ namespace Publicacao
                 return;
             }
 
-            // This is reached only when the CRM search returned null.
+            // This is reached only when the CRM search returned null or no hit.
             lblDescricaoFooter.Text = "Problemas ao consultar o VelvibexId informado.";
             pictureLoading.Visible = false;
 
@@ -855,18 +870,20 @@ namespace Publicacao
                 ManagedPipelineMode vPipeMode = this.pipeline;
                 string framework = this.framework;
                 bool existePool = false;
-                ServerManager iisManager = new ServerManager();
-                var appsPool = iisManager.ApplicationPools;
-                foreach (ApplicationPool app in appsPool)
+                using (ServerManager iisManager = new ServerManager())
                 {
-                    // Pool names are compared case-insensitively. On a match the existing pool is
-                    // kept with its current settings, and the chosen pipeline, bitness and
-                    // framework are not applied.
-                    if (app.Name.ToUpper().Equals(vPool.ToUpper()))
+                    var appsPool = iisManager.ApplicationPools;
+                    foreach (ApplicationPool app in appsPool)
                     {
-                        existePool = true;
-                        MessageBox.Show("Pool informado já existe, após completar o processo verificar as configurações.");
-                        break;
+                        // Pool names are compared case-insensitively. On a match the existing pool is
+                        // kept with its current settings, and the chosen pipeline, bitness and
+                        // framework are not applied.
+                        if (app.Name.ToUpper().Equals(vPool.ToUpper()))
+                        {
+                            existePool = true;
+                            MessageBox.Show("Pool informado já existe, após completar o processo verificar as configurações.");
+                            break;
+                        }
                     }
                 }
 
@@ -899,29 +916,33 @@ namespace Publicacao
                 // site names are compared case-insensitively.
                 if (chkPadrao.Checked)
                 {
-                    ServerManager iisSite = new ServerManager();
-                    Site defaultSite = iisSite.Sites["Default Web Site"];
-                    foreach (Microsoft.Web.Administration.Application app in defaultSite.Applications)
+                    using (ServerManager iisSite = new ServerManager())
                     {
-                        if (app.Path.Equals("/" + vSiteName))
+                        Site defaultSite = iisSite.Sites["Default Web Site"];
+                        foreach (Microsoft.Web.Administration.Application app in defaultSite.Applications)
                         {
-                            sitewebExiste = true;
-                            MessageBox.Show("Site informado já existe, após completar o processo verificar as configurações.");
-                            break;
+                            if (app.Path.Equals("/" + vSiteName))
+                            {
+                                sitewebExiste = true;
+                                MessageBox.Show("Site informado já existe, após completar o processo verificar as configurações.");
+                                break;
+                            }
                         }
                     }
                 }
                 else
                 {
-                    ServerManager iisSite = new ServerManager();
-                    var sites = iisSite.Sites;
-                    foreach (Site site in sites)
+                    using (ServerManager iisSite = new ServerManager())
                     {
-                        if (site.Name.ToUpper().Equals(vSiteName.ToUpper()))
+                        var sites = iisSite.Sites;
+                        foreach (Site site in sites)
                         {
-                            sitewebExiste = true;
-                            MessageBox.Show("Site informado já existe, após completar o processo verificar as configurações.");
-                            break;
+                            if (site.Name.ToUpper().Equals(vSiteName.ToUpper()))
+                            {
+                                sitewebExiste = true;
+                                MessageBox.Show("Site informado já existe, após completar o processo verificar as configurações.");
+                                break;
+                            }
                         }
                     }
                 }
@@ -937,11 +958,11 @@ namespace Publicacao
                     this.loading2();
                     ProcessDelegate pr = new ProcessDelegate(() =>
                     {
-                        // The extraction runs after Download2 returns whatever its outcome, so a
-                        // failed download shows up as an extraction error.
+                        // The extraction runs only after a successful download; a failed one
+                        // leaves Download2's failure status.
                         // ZipFile.ExtractToDirectory throws if a file it would write already
                         // exists in vPathSite, which lands in the catch below.
-                        Download2(Constantes.VelvibexId, Constantes.CltCod);
+                        if (!Download2(Constantes.VelvibexId, Constantes.CltCod)) return;
                         try
                         {
                             ZipFile.ExtractToDirectory(Constantes.PathProdutoZip, vPathSite);
@@ -957,8 +978,8 @@ namespace Publicacao
                     });
                     // The download and extraction run on a thread-pool thread. noLoading2 hides
                     // the progress bar and label once the delegate finishes.
-                    pr.BeginInvoke(new AsyncCallback(this.noLoading2), pr);
                     CheckForIllegalCrossThreadCalls = false;
+                    pr.BeginInvoke(new AsyncCallback(this.noLoading2), pr);
                 }
 
             }
@@ -984,9 +1005,9 @@ namespace Publicacao
 
         /// <summary>
         /// Download2 posts the product name, ID, customer code and version as JSON and streams the
-        /// response body to disk as the product zip.
+        /// response body to disk as the product zip. Returns whether the download succeeded.
         /// </summary>
-        public void Download2(string pixeonid, string clt_cod)
+        public bool Download2(string pixeonid, string clt_cod)
         {
             GrProComService grprocomService = new GrProComService(null);
 
@@ -1010,10 +1031,11 @@ namespace Publicacao
             if (responseCheckPassed[0].ToUpper().Equals("OK"))
             {
                 lblStatus.Text = "Status: Processo concluído.";
-                return;
+                return true;
             }
 
             lblStatus.Text = "Status: Ocorreu alguma falha no processo.";
+            return false;
         }
 
         /// <summary>
@@ -1058,7 +1080,7 @@ namespace Publicacao
                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
                 {
                     // ContentLength is -1 when the server sends no length. In that case the
-                    // percentage below is negative and the MB total reads as 0.
+                    // percentage below is held at 0 and the MB total reads as 0.
                     var totalBytes = response.ContentLength;
                     byte[] buffer = new byte[4096];
                     int bytesRead = 0;
@@ -1085,8 +1107,9 @@ namespace Publicacao
                                 downloadcount += bytesRead;
                                 // For example, 52,428,800 of 104,857,600 bytes gives 50 percent
                                 // and "50 MB de 100 MB". The MB figures use integer division, so
-                                // they are truncated.
-                                var percentual = ((double)downloadcount / totalBytes) * 100;
+                                // they are truncated. The percentage is kept between 0 and 100, the
+                                // bar's range, when the length is unknown or exceeded.
+                                var percentual = Math.Max(0, Math.Min(100, ((double)downloadcount / totalBytes) * 100));
 
                                 progressBarDownload.Value = (int)(percentual);
                                 lblProgress.Text = string.Format("{0} MB de {1} MB baixados. | ", downloadcount / (1024 * 1024), totalBytes / (1024 * 1024)) + percentual.ToString("F0") + "% de 100%";
@@ -1188,8 +1211,8 @@ namespace Publicacao
         private void btnBuscarInfCli_Click(object sender, EventArgs e)
         {
             ProcessDelegate pr = new ProcessDelegate(ConsultarInformacoesCliente);
-            pr.BeginInvoke(new AsyncCallback(this.noLoading), pr);
             CheckForIllegalCrossThreadCalls = false;
+            pr.BeginInvoke(new AsyncCallback(this.noLoading), pr);
         }
     }
 }

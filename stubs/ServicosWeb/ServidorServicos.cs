@@ -113,8 +113,11 @@ namespace ServicosWeb
                 resposta = Encoding.UTF8.GetBytes("{\"message\":\"Corpo inválido.\"}");
             }
             contexto.Response.StatusCode = status;
-            contexto.Response.ContentType = status == 200 && caminho.EndsWith("download-versao") ? "application/zip" : "application/json";
-            contexto.Response.ContentLength64 = resposta.Length;
+            bool pacote = status == 200 && caminho.EndsWith("download-versao");
+            contexto.Response.ContentType = pacote ? "application/zip" : "application/json";
+            // A package goes out chunked, with no length, as a streamed download does.
+            if (pacote) contexto.Response.SendChunked = true;
+            else contexto.Response.ContentLength64 = resposta.Length;
             contexto.Response.OutputStream.Write(resposta, 0, resposta.Length);
             contexto.Response.Close();
         }
@@ -144,12 +147,6 @@ namespace ServicosWeb
             JObject busca = JObject.Parse(corpo);
             string tokenC = (string)busca.SelectToken("query.query.match.token_c");
             var contas = JArray.Parse(File.ReadAllText(Path.Combine(pastaDados, "contas.json"))).Where(c => (string)c["token_c"] == tokenC).ToList();
-            if (contas.Count == 0)
-            {
-                resposta = Encoding.UTF8.GetBytes("{\"message\":\"Nenhuma conta com o token_c informado.\"}");
-                status = 404;
-                return;
-            }
             var hits = contas.Select(c => new JObject { ["_index"] = (string)busca["indexName"], ["_type"] = "_doc", ["_id"] = c["id"], ["_score"] = 1.0, ["_source"] = c });
             var resultado = new JObject
             {

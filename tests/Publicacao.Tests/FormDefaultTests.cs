@@ -10,7 +10,7 @@ namespace Publicacao.Tests
     public class FormDefaultTests
     {
         [Fact]
-        public void Cliente_RecusaIdInvalidoEDesconhecidoERegistraOValido()
+        public void Cliente_AvisaConexaoAusenteOuFalhaRecusaIdInvalidoEDesconhecidoERegistraOValido()
         {
             Ambiente.EscreverIni(Ambiente.IniUmaConexao);
             Ambiente.PrepararBanco(null);
@@ -20,6 +20,15 @@ namespace Publicacao.Tests
                 var id = Ambiente.Controle<TextBox>(form, "txtVelvibexId");
                 var buscar = Ambiente.Controle<Button>(form, "btnBuscarInfCli");
                 Ambiente.Esperar(rodape, "Favor informar o Velvibex Id.");
+
+                Ambiente.EscreverIni("[SMART]\n");
+                Ambiente.Na(form, () => buscar.PerformClick());
+                Ambiente.Esperar(rodape, "Necessário configurar as conexões no appConfig(MultiConexao)");
+
+                Ambiente.EscreverIni(Ambiente.IniUmaConexao.Replace("Database=smart_teste", "Database=nao_existe"));
+                Ambiente.Na(form, () => buscar.PerformClick());
+                Assert.True(Ambiente.EsperarFundo(() => rodape.Text.StartsWith("Falha na execução: ") && !Ambiente.Controle<PictureBox>(form, "pictureLoading").Visible));
+                Ambiente.EscreverIni(Ambiente.IniUmaConexao);
 
                 Ambiente.Na(form, () => { id.Text = "VLX12345"; rodape.Text = ""; buscar.PerformClick(); });
                 Ambiente.Esperar(rodape, "Favor informar o Velvibex Id.");
