@@ -67,8 +67,8 @@ namespace Publicacao
             // created.
             listaMultiConexao = Constantes.MultiConexoes;
             var t = new ProcessDelegate(this.ConsultarInformacoesCliente);
-            t.BeginInvoke(new AsyncCallback(noLoading), t);
             CheckForIllegalCrossThreadCalls = false;
+            t.BeginInvoke(new AsyncCallback(noLoading), t);
 
         }
 
@@ -84,7 +84,7 @@ namespace Publicacao
 
         private void txtVelvibexId_Leave(object sender, EventArgs e)
         {
-            if (txtVelvibexId.Text.Length == 18 && txtCnpj.Text.Length == 14)
+            if (txtVelvibexId.Text.Length == 15 && txtCnpj.Text.Length == 14)
             {
                 if (Constantes.PassoValidacao.Where(x => x.Equals("CLI")).Count() == 0)
                 {
@@ -487,7 +487,7 @@ namespace Publicacao
             gerenciador.jwt();
             CrmSearchResponse clientResponse = null;
             clientResponse = gerenciador.getInfCLiente();
-            if (clientResponse != null)
+            if (clientResponse?.hits?.hits?.Count > 0)
             {
                 // Only the first search hit is used to fill CNPJ and name.
                 txtCnpj.Text = clientResponse.hits.hits.FirstOrDefault()._source.cnpj;
@@ -823,6 +823,7 @@ namespace Publicacao
 
                 UtilitarioService gerenciador = new UtilitarioService();
                 Constantes.VelvibexId = txtVelvibexId.Text;
+                gerenciador.setMultiConexao(multiConexao);
                 gerenciador.setPathIni(Constantes.PathIni);
                 gerenciador.AutenticarJwtDbSync();
                 var cltCodigo = gerenciador.BuscarCltCode();
@@ -841,13 +842,16 @@ namespace Publicacao
                 // Application pool names are compared without regard to case. When a pool with the
                 // same name already exists, it is reused as is, and no new pool is created with
                 // the settings chosen on this form.
-                foreach (ApplicationPool applicationPool in new ServerManager().ApplicationPools)
+                using (ServerManager serverManager = new ServerManager())
                 {
-                    if (applicationPool.Name.ToUpper().Equals(pool.ToUpper()))
+                    foreach (ApplicationPool applicationPool in serverManager.ApplicationPools)
                     {
-                        result = true;
-                        MessageBox.Show("Pool informado já existe, após completar o processo verificar as configurações.");
-                        break;
+                        if (applicationPool.Name.ToUpper().Equals(pool.ToUpper()))
+                        {
+                            result = true;
+                            MessageBox.Show("Pool informado já existe, após completar o processo verificar as configurações.");
+                            break;
+                        }
                     }
                 }
                 if (!result)
@@ -882,26 +886,31 @@ namespace Publicacao
                 // way, an existing entry stops both the site creation and the download.
                 if (chkPadrao.Checked)
                 {
-                    ServerManager serverManager1 = new ServerManager();
-                    foreach (Microsoft.Web.Administration.Application application in serverManager1.Sites["Default Web Site"].Applications)
+                    using (ServerManager serverManager1 = new ServerManager())
                     {
-                        if (application.Path.Equals("/" + nome))
+                        foreach (Microsoft.Web.Administration.Application application in serverManager1.Sites["Default Web Site"].Applications)
                         {
-                            resultSite = true;
-                            MessageBox.Show("Site informado já existe, após completar o processo verificar as configurações.");
-                            break;
+                            if (application.Path.Equals("/" + nome))
+                            {
+                                resultSite = true;
+                                MessageBox.Show("Site informado já existe, após completar o processo verificar as configurações.");
+                                break;
+                            }
                         }
                     }
                 }
                 else
                 {
-                    foreach (Site site in new ServerManager().Sites)
+                    using (ServerManager serverManager2 = new ServerManager())
                     {
-                        if (site.Name.ToUpper().Equals(nome.ToUpper()))
+                        foreach (Site site in serverManager2.Sites)
                         {
-                            resultSite = true;
-                            MessageBox.Show("Site informado já existe, após completar o processo verificar as configurações.");
-                            break;
+                            if (site.Name.ToUpper().Equals(nome.ToUpper()))
+                            {
+                                resultSite = true;
+                                MessageBox.Show("Site informado já existe, após completar o processo verificar as configurações.");
+                                break;
+                            }
                         }
                     }
                 }
@@ -912,13 +921,13 @@ namespace Publicacao
                     Constantes.CltCod = cltCodigo;
                     loading2();
                     // This delegate runs on a thread-pool thread through BeginInvoke. The zip is
-                    // unpacked into the site folder only after Download2 returns, and the zip file
+                    // unpacked into the site folder only after Download2 succeeds, and the zip file
                     // is deleted once extraction succeeds. ExtractToDirectory throws if a file it
                     // would write already exists in the target folder; that error is reported in
                     // the status label.
                     var th = new ProcessDelegate(delegate
                     {
-                        Download2(Constantes.VelvibexId, Constantes.CltCod);
+                        if (!Download2(Constantes.VelvibexId, Constantes.CltCod)) return;
                         try
                         {
                             ZipFile.ExtractToDirectory(Constantes.PathProdutoZip, path);
@@ -935,13 +944,13 @@ namespace Publicacao
                     // noLoading2 hides the progress controls and calls EndInvoke when the
                     // background work finishes. EndInvoke re-throws any exception left unhandled
                     // inside the delegate.
-                    th.BeginInvoke(new AsyncCallback(noLoading2), th);
                     CheckForIllegalCrossThreadCalls = false;
+                    th.BeginInvoke(new AsyncCallback(noLoading2), th);
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Ocorreram problemas ao tentar publicar o produto " + cbProdutos.SelectedItem.ToString() + ": " + ex.Message);
+                MessageBox.Show("Ocorreram problemas ao tentar publicar o produto " + cbProdutos.SelectedItem?.ToString() + ": " + ex.Message);
             }
         }
         private void btnPathProdutoSel_Click(object sender, EventArgs e)
@@ -960,9 +969,9 @@ namespace Publicacao
         }
         /// <summary>
         /// Asks the licensing API for the product package for this identifier and client code, and
-        /// saves it to disk. Success or failure is shown in the status label.
+        /// saves it to disk. Success or failure is shown in the status label and returned.
         /// </summary>
-        public void Download2(string pixeonid, string clt_cod)
+        public bool Download2(string pixeonid, string clt_cod)
         {
             var gerenciador = new GrProComService(null);
             var itemSmart = gerenciador.ObterConfiguracaoPorProduto(Constantes.Smart, Constantes.ambiente);
@@ -992,10 +1001,12 @@ namespace Publicacao
             if (retornoDownload[0].ToUpper().Equals("OK"))
             {
                 lblStatus.Text = "Status: Processo concluído.";
+                return true;
             }
             else
             {
                 lblStatus.Text = "Status: Ocorreu alguma falha no processo.";
+                return false;
             }
         }
 
@@ -1017,7 +1028,7 @@ namespace Publicacao
                 request.ContentType = contentType;
                 // GZip responses are decompressed as they are read, so the byte counts used for
                 // progress are decompressed bytes. ContentLength, however, still reports what the
-                // server sent.
+                // server sent, or -1 when it sent no length; the percentage is kept within 0 to 100.
                 request.AutomaticDecompression = DecompressionMethods.GZip;
                 foreach (var header in headers)
                 {
@@ -1066,7 +1077,7 @@ namespace Publicacao
                                 writer.Write(buffer, 0, bytesRead);
                                 totalBytesRead += bytesRead;
                                 // Update the progress bar value
-                                var pct = (double)totalBytesRead / length * 100;
+                                var pct = Math.Max(0, Math.Min(100, (double)totalBytesRead / length * 100));
                                 this.progressBarDownload.Value = (int)pct;
                                 // Sizes are shown in whole megabytes by integer division. For
                                 // example, 3,145,728 bytes becomes 3 MB and 1,048,575 bytes
@@ -1161,8 +1172,8 @@ namespace Publicacao
             {
                 // The lookup runs in the background, the same way the constructor starts it.
                 var t = new ProcessDelegate(this.ConsultarInformacoesCliente);
-                t.BeginInvoke(new AsyncCallback(noLoading), t);
                 CheckForIllegalCrossThreadCalls = false;
+                t.BeginInvoke(new AsyncCallback(noLoading), t);
             }
             catch (Exception ex)
             {
@@ -1178,8 +1189,8 @@ namespace Publicacao
             try
             {
                 var th = new ProcessDelegate(this.SalvarInformacoesCliente);
-                th.BeginInvoke(new AsyncCallback(noLoading), th);
                 CheckForIllegalCrossThreadCalls = false;
+                th.BeginInvoke(new AsyncCallback(noLoading), th);
             }
             catch (Exception ex)
             {

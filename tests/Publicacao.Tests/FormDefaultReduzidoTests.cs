@@ -37,7 +37,7 @@ namespace Publicacao.Tests
         }
 
         [Fact]
-        public void VariasConexoes_PedeEscolhaEConsultaAEscolhida()
+        public void VariasConexoes_PedeEscolhaEConsultaAEscolhidaMesmoSemConta()
         {
             Ambiente.EscreverIni(Ambiente.IniUmaConexao + "ServerName2=127.0.0.1\nDatabase2=smart_teste\nUserId2=smart\nLogPass2=smart\n");
             Ambiente.PrepararBanco("VLX123456789012");
@@ -50,6 +50,10 @@ namespace Publicacao.Tests
                 Ambiente.Na(form, () => conexoes.SelectedIndex = 1);
                 Ambiente.Esperar(Ambiente.Controle<Label>(form, "lblStatus"), "Status: Dados consultados com sucesso.");
                 Assert.Equal("127.0.0.1", Ambiente.Controle<TextBox>(form, "txtServer").Text);
+
+                Ambiente.Utilitario().AtualizarCfgVelvibexId("VLX000000000000");
+                Ambiente.Na(form, () => conexoes.SelectedIndex = 0);
+                Ambiente.Esperar(Ambiente.Controle<Label>(form, "lblDescricaoFooter"), "Problemas ao consultar o VelvibexId informado.");
             });
         }
 
