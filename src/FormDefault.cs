@@ -82,7 +82,7 @@ namespace Publicacao
             ProcessDelegate pr = new ProcessDelegate(ConsultarInformacoesCliente);
             // ConsultarInformacoesCliente runs on a thread-pool thread so the form can appear
             // while the lookup runs. noLoading calls EndInvoke, which is where any exception
-            // thrown by the lookup is raised again.
+            // thrown by the lookup is raised again and shown in the footer.
             CheckForIllegalCrossThreadCalls = false;
             pr.BeginInvoke(new AsyncCallback(this.noLoading), pr);
         }
