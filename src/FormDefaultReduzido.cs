@@ -827,18 +827,8 @@ namespace Publicacao
                 gerenciador.setPathIni(Constantes.PathIni);
                 gerenciador.AutenticarJwtDbSync();
                 var cltCodigo = gerenciador.BuscarCltCode();
-                string nome;
-                string pool;
-                string path;
-                bool usar32Bits;
-                ManagedPipelineMode managedPipelineMode;
-
-
-                pool = this.txtPool.Text;
-                usar32Bits = this.isEnable32bit;
-                managedPipelineMode = this.pipeline;
-                string fmw = this.framework;
-                bool result = false;
+                string pool = this.txtPool.Text;
+                bool existePool = false;
                 // Application pool names are compared without regard to case. When a pool with the
                 // same name already exists, it is reused as is, and no new pool is created with
                 // the settings chosen on this form.
@@ -848,51 +838,43 @@ namespace Publicacao
                     {
                         if (applicationPool.Name.ToUpper().Equals(pool.ToUpper()))
                         {
-                            result = true;
+                            existePool = true;
                             MessageBox.Show("Pool informado já existe, após completar o processo verificar as configurações.");
                             break;
                         }
                     }
                 }
-                if (!result)
+                if (!existePool)
                 {
-                    gerenciador.CreateAppPool(pool, usar32Bits, managedPipelineMode, fmw);
+                    gerenciador.CreateAppPool(pool, this.isEnable32bit, this.pipeline, this.framework);
                 }
 
-                nome = this.txtSite.Text;
-                string host;
-                host = this.txtHostSite.Text;
+                string nome = this.txtSite.Text;
+                string host = this.txtHostSite.Text;
 
 
                 // The physical folder is the chosen root path plus the site name. This is the same
                 // folder the package is later unpacked into.
-                path = this.txtPathProduto.Text + Path.DirectorySeparatorChar + nome;
+                string path = this.txtPathProduto.Text + Path.DirectorySeparatorChar + nome;
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);
                 }
 
-                string dominio;
-                string appPool;
-
-                dominio = path;
-                appPool = pool;
-
-
-                bool resultSite = false;
+                bool existeSite = false;
                 // With "Usar site Default" checked, the product is created as an application "/" +
                 // name under "Default Web Site". When unchecked, it is a separate site, and the
                 // check for an existing one compares site names without regard to case. Either
                 // way, an existing entry stops both the site creation and the download.
                 if (chkPadrao.Checked)
                 {
-                    using (ServerManager serverManager1 = new ServerManager())
+                    using (ServerManager serverManager = new ServerManager())
                     {
-                        foreach (Microsoft.Web.Administration.Application application in serverManager1.Sites["Default Web Site"].Applications)
+                        foreach (Microsoft.Web.Administration.Application application in serverManager.Sites["Default Web Site"].Applications)
                         {
                             if (application.Path.Equals("/" + nome))
                             {
-                                resultSite = true;
+                                existeSite = true;
                                 MessageBox.Show("Site informado já existe, após completar o processo verificar as configurações.");
                                 break;
                             }
@@ -901,22 +883,22 @@ namespace Publicacao
                 }
                 else
                 {
-                    using (ServerManager serverManager2 = new ServerManager())
+                    using (ServerManager serverManager = new ServerManager())
                     {
-                        foreach (Site site in serverManager2.Sites)
+                        foreach (Site site in serverManager.Sites)
                         {
                             if (site.Name.ToUpper().Equals(nome.ToUpper()))
                             {
-                                resultSite = true;
+                                existeSite = true;
                                 MessageBox.Show("Site informado já existe, após completar o processo verificar as configurações.");
                                 break;
                             }
                         }
                     }
                 }
-                if (!resultSite)
+                if (!existeSite)
                 {
-                    gerenciador.CreateIISWebsite(chkPadrao.Checked, nome, host, dominio, appPool, protocolo, txtPorta.Text);
+                    gerenciador.CreateIISWebsite(chkPadrao.Checked, nome, host, path, pool, protocolo, txtPorta.Text);
 
                     Constantes.CltCod = cltCodigo;
                     loading2();
@@ -925,7 +907,7 @@ namespace Publicacao
                     // is deleted once extraction succeeds. ExtractToDirectory throws if a file it
                     // would write already exists in the target folder; that error is reported in
                     // the status label.
-                    var th = new ProcessDelegate(delegate
+                    var pr = new ProcessDelegate(delegate
                     {
                         if (!Download2(Constantes.VelvibexId, Constantes.CltCod)) return;
                         try
@@ -945,7 +927,7 @@ namespace Publicacao
                     // background work finishes. EndInvoke re-throws any exception left unhandled
                     // inside the delegate.
                     CheckForIllegalCrossThreadCalls = false;
-                    th.BeginInvoke(new AsyncCallback(noLoading2), th);
+                    pr.BeginInvoke(new AsyncCallback(noLoading2), pr);
                 }
             }
             catch (Exception ex)
