@@ -66,9 +66,9 @@ namespace Publicacao
             // The connection list comes from global configuration loaded before this form is
             // created.
             listaMultiConexao = Constantes.MultiConexoes;
-            var t = new ProcessDelegate(this.ConsultarInformacoesCliente);
+            var pr = new ProcessDelegate(this.ConsultarInformacoesCliente);
             CheckForIllegalCrossThreadCalls = false;
-            t.BeginInvoke(new AsyncCallback(noLoading), t);
+            pr.BeginInvoke(new AsyncCallback(noLoading), pr);
 
         }
 
@@ -123,7 +123,7 @@ namespace Publicacao
             {
                 foreach (var item in items)
                 {
-                    cbProdutoVersao.Items.Add(item.ToString());
+                    cbProdutoVersao.Items.Add(item);
                 }
 
             }
@@ -142,12 +142,6 @@ namespace Publicacao
         }
         public void loading()
         {
-            var height = this.panel_form.Height;
-            var headerHeight = this.panel_header.Height;
-            var whiteSpaceHeight = this.panel_footer.Height;
-            var x = this.panel_tab_cliente.Location.X;
-            var y = this.panel_tab_cliente.Location.Y;
-            var z = this.panel_tab_cliente.Location;
         }
 
         /// <summary>
@@ -315,8 +309,8 @@ namespace Publicacao
         {
             if (isDragging)
             {
-                Point currentPosition = new Point(e.X - dragStartPosition.X, e.Y - dragStartPosition.Y);
-                Location = new Point(Location.X + currentPosition.X, Location.Y + currentPosition.Y);
+                Point diff = new Point(e.X - dragStartPosition.X, e.Y - dragStartPosition.Y);
+                Location = new Point(Location.X + diff.X, Location.Y + diff.Y);
 
             }
 
@@ -412,15 +406,14 @@ namespace Publicacao
             gerenciador.setMultiConexao(multiConexao);
             gerenciador.setPathIni(Constantes.PathIni);
 
-            var grProCom = new GrProComService(db);
-            grProCom.VerificarTabelaGrProCom();
-            GrProCom cfgSmart;
-            cfgSmart = grProCom.ObterConfiguracaoPorProduto(Constantes.Smart, Constantes.ambiente);
+            var grProComService = new GrProComService(db);
+            grProComService.VerificarTabelaGrProCom();
+            GrProCom cfgSmart = grProComService.ObterConfiguracaoPorProduto(Constantes.Smart, Constantes.ambiente);
 
-            var velvibexIdIni = gerenciador.BuscarVelvibexIdCfg();
+            var velvibexIdCfg = gerenciador.BuscarVelvibexIdCfg();
             // An identifier of exactly 15 characters saved in the configuration takes precedence
             // over what is typed. Otherwise, the typed value must itself be 15 characters long.
-            if (velvibexIdIni.Length > 0 && velvibexIdIni.Length == 15)
+            if (velvibexIdCfg.Length > 0 && velvibexIdCfg.Length == 15)
             {
                 txtVelvibexId.Text = gerenciador.BuscarVelvibexIdCfg();
             }
@@ -485,8 +478,7 @@ namespace Publicacao
             Constantes.VelvibexId = txtVelvibexId.Text;
             Constantes.UrlCrmStatus = cfgSmart.gr_pro_com_url + cfgSmart.gr_pro_com_url_search;
             gerenciador.jwt();
-            CrmSearchResponse clientResponse = null;
-            clientResponse = gerenciador.getInfCLiente();
+            CrmSearchResponse clientResponse = gerenciador.getInfCLiente();
             if (clientResponse?.hits?.hits?.Count > 0)
             {
                 // Only the first search hit is used to fill CNPJ and name.
@@ -518,7 +510,6 @@ namespace Publicacao
             pictureLoading.Visible = true;
             lblStatus.Text = "Status ";
             lblStatus.Visible = true;
-            var db = new ConexaoDBService(multiConexao);
             UtilitarioService gerenciador = new UtilitarioService();
             gerenciador.setMultiConexao(multiConexao);
             gerenciador.setPathIni(Constantes.PathIni);
@@ -946,7 +937,6 @@ namespace Publicacao
             {
                 txtPathProduto.Text = folderBrowserDialog.SelectedPath;
                 Constantes.PathProduto = txtPathProduto.Text;
-                Environment.SpecialFolder root = folderBrowserDialog.RootFolder;
             }
         }
         /// <summary>
@@ -955,8 +945,8 @@ namespace Publicacao
         /// </summary>
         public bool Download2(string pixeonid, string clt_cod)
         {
-            var gerenciador = new GrProComService(null);
-            var itemSmart = gerenciador.ObterConfiguracaoPorProduto(Constantes.Smart, Constantes.ambiente);
+            var grProComService = new GrProComService(null);
+            grProComService.ObterConfiguracaoPorProduto(Constantes.Smart, Constantes.ambiente);
 
             var url = Constantes.DbSyncApiUrl + "/api/gerenciadorlicencas/download-versao";
             // The bearer token is read from Constantes.TokenDbSync. Publicar calls
@@ -1039,17 +1029,17 @@ namespace Publicacao
 
 
                     // Read the file in chunks and write to the file
-                    string path2 = Path.Combine(AppContext.BaseDirectory, "down");
-                    if (!Directory.Exists(path2))
+                    string caminhoDownload = Path.Combine(AppContext.BaseDirectory, "down");
+                    if (!Directory.Exists(caminhoDownload))
                     {
-                        Directory.CreateDirectory(path2);
+                        Directory.CreateDirectory(caminhoDownload);
                     }
 
                     // The downloaded package always goes to a "down" folder beside the executable,
                     // under the name held in Constantes.ProdutoNomeZip. File.Create overwrites any
                     // earlier download with the same name. The path is stored globally because the
                     // extraction step in Publicar reads it back after this method returns.
-                    Constantes.PathProdutoZip = path2 + Path.DirectorySeparatorChar + Constantes.ProdutoNomeZip;
+                    Constantes.PathProdutoZip = caminhoDownload + Path.DirectorySeparatorChar + Constantes.ProdutoNomeZip;
                     using (FileStream writer = File.Create(Constantes.PathProdutoZip))
                     {
                         using (Stream reader = response.GetResponseStream())
@@ -1153,13 +1143,13 @@ namespace Publicacao
             try
             {
                 // The lookup runs in the background, the same way the constructor starts it.
-                var t = new ProcessDelegate(this.ConsultarInformacoesCliente);
+                var pr = new ProcessDelegate(this.ConsultarInformacoesCliente);
                 CheckForIllegalCrossThreadCalls = false;
-                t.BeginInvoke(new AsyncCallback(noLoading), t);
+                pr.BeginInvoke(new AsyncCallback(noLoading), pr);
             }
             catch (Exception ex)
             {
-                lblDescricaoFooter.Text = "Erro ao buscar informações: " + ex.Message.ToString();
+                lblDescricaoFooter.Text = "Erro ao buscar informações: " + ex.Message;
             }
         }
 
@@ -1170,13 +1160,13 @@ namespace Publicacao
         {
             try
             {
-                var th = new ProcessDelegate(this.SalvarInformacoesCliente);
+                var pr = new ProcessDelegate(this.SalvarInformacoesCliente);
                 CheckForIllegalCrossThreadCalls = false;
-                th.BeginInvoke(new AsyncCallback(noLoading), th);
+                pr.BeginInvoke(new AsyncCallback(noLoading), pr);
             }
             catch (Exception ex)
             {
-                lblDescricaoFooter.Text = "Erro ao buscar informações: " + ex.Message.ToString();
+                lblDescricaoFooter.Text = "Erro ao buscar informações: " + ex.Message;
             }
 
         }
@@ -1185,8 +1175,6 @@ namespace Publicacao
         {
             try
             {
-                var cb = sender as ComboBox;
-                var index = cbConexao.SelectedIndex;
                 if (cbConexao.SelectedIndex == -1)
                 {
                     registroSelecionado = 0;
