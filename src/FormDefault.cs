@@ -142,7 +142,7 @@ namespace Publicacao
             {
                 foreach (var versaoCliente in item)
                 {
-                    cbProdutoVersao.Items.Add(versaoCliente.ToString());
+                    cbProdutoVersao.Items.Add(versaoCliente);
                 }
             }
 
@@ -194,14 +194,6 @@ namespace Publicacao
 
         public void loading()
         {
-            int form_Height = this.panel_form.Height;
-            int left_Height = this.panel_header.Height;
-            int right_Height = this.panel_footer.Height;
-            int form_Width = this.panel_form.Width;
-            int left_Width = this.panel_resumo.Width;
-            var x = this.panel_tab_cliente.Location.X;
-            var y = this.panel_tab_cliente.Location.Y;
-            var size = this.panel_tab_cliente.Location;
         }
 
         public void loading2()
@@ -418,7 +410,7 @@ namespace Publicacao
             if (e.Button == MouseButtons.Left)
             {
                 isDragging = true;
-                dragStartPosition = new Point(e.X, e.Y); ;
+                dragStartPosition = new Point(e.X, e.Y);
             }
         }
 
@@ -469,7 +461,6 @@ namespace Publicacao
             lblStatus.Text = "Status ";
             lblStatus.Visible = true;
             List<MultiConexao> mConexoes = Constantes.MultiConexoes;
-            string ret = string.Empty;
             conn = new MultiConexao();
 
             // A fresh MultiConexao is replaced only when there is at most one configured
@@ -866,9 +857,6 @@ namespace Publicacao
 
                 //Pool
                 string vPool = txtPool.Text;
-                bool vEnable32 = this.isEnable32bit;
-                ManagedPipelineMode vPipeMode = this.pipeline;
-                string framework = this.framework;
                 bool existePool = false;
                 using (ServerManager iisManager = new ServerManager())
                 {
@@ -890,7 +878,7 @@ namespace Publicacao
 
                 if (!existePool)
                 {
-                    util.CreateAppPool(vPool, vEnable32, vPipeMode, framework);
+                    util.CreateAppPool(vPool, this.isEnable32bit, this.pipeline, this.framework);
                 }
 
 
@@ -900,15 +888,13 @@ namespace Publicacao
                 // The site folder is the chosen location plus the site name. For example,
                 // C:\inetpub\wwwroot\app and site "x" give C:\inetpub\wwwroot\app\x. The folder is
                 // created before IIS is pointed at it.
-                string vConteudo = txtPathProduto.Text + Path.DirectorySeparatorChar + vSiteName;
+                string vPathSite = txtPathProduto.Text + Path.DirectorySeparatorChar + vSiteName;
 
-                if (!Directory.Exists(vConteudo))
+                if (!Directory.Exists(vPathSite))
                 {
-                    Directory.CreateDirectory(vConteudo);
+                    Directory.CreateDirectory(vPathSite);
                 }
 
-                string vPathSite = vConteudo;
-                string vPoolSite = vPool;
                 bool sitewebExiste = false;
 
                 // With the default site, the product is an application under "Default Web Site"
@@ -950,7 +936,7 @@ namespace Publicacao
                 // When the site already exists, nothing is downloaded or extracted.
                 if (!sitewebExiste)
                 {
-                    util.CreateIISWebsite(chkPadrao.Checked, vSiteName, vHostSite, vPathSite, vPoolSite, protocolo, txtPorta.Text);
+                    util.CreateIISWebsite(chkPadrao.Checked, vSiteName, vHostSite, vPathSite, vPool, protocolo, txtPorta.Text);
 
                     // CltCod is stored on Constantes before the background delegate starts,
                     // because the lambda reads it from there rather than from the local.
@@ -999,7 +985,6 @@ namespace Publicacao
                 // The chosen folder is also kept in Constantes.PathProduto, but Publicar reads the
                 // text box, so typed edits take effect as well.
                 Constantes.PathProduto = txtPathProduto.Text;
-                var root = this.folderBrowserDialog.RootFolder;
             }
         }
 
@@ -1025,10 +1010,10 @@ namespace Publicacao
             gerLicDown.clt_cod = clt_cod;
             gerLicDown.versao = Constantes.ProdutoVersao;
 
-            var responseCheckPassed = requisicaoDownload(url, "POST", "application/json", "*/*", Serializar((object)gerLicDown), headersPedido);
+            var retornoDownload = requisicaoDownload(url, "POST", "application/json", "*/*", Serializar(gerLicDown), headersPedido);
             // requisicaoDownload returns "ok" in lower case. The upper-cased comparison accepts
             // it.
-            if (responseCheckPassed[0].ToUpper().Equals("OK"))
+            if (retornoDownload[0].ToUpper().Equals("OK"))
             {
                 lblStatus.Text = "Status: Processo concluído.";
                 return true;
