@@ -369,16 +369,16 @@ namespace Publicacao
             e.Graphics,
             this.panel_form.ClientRectangle,
             brd_form,
-            1,
+            borderWidth,
             ButtonBorderStyle.Solid,
             brd_form,
-            1,
+            borderWidth,
             ButtonBorderStyle.Solid,
             brd_form,
-            1,
+            borderWidth,
             ButtonBorderStyle.Solid,
             brd_form,
-            1,
+            borderWidth,
             ButtonBorderStyle.Solid);
         }
 
@@ -645,8 +645,8 @@ namespace Publicacao
         private void button1_MouseEnter(object sender, EventArgs e)
         {
             var btn = (Button)sender;
-            btn.BackColor = Color.FromArgb(160, 220, 204);
-            btn.FlatAppearance.BorderColor = Color.FromArgb(160, 220, 204);
+            btn.BackColor = brd_GreenColor;
+            btn.FlatAppearance.BorderColor = brd_GreenColor;
             btn.FlatAppearance.BorderSize = 2;
         }
 
@@ -661,8 +661,8 @@ namespace Publicacao
         private void button2_MouseEnter(object sender, EventArgs e)
         {
             var btn = (Button)sender;
-            btn.BackColor = Color.FromArgb(160, 220, 204);
-            btn.FlatAppearance.BorderColor = Color.FromArgb(160, 220, 204);
+            btn.BackColor = brd_GreenColor;
+            btn.FlatAppearance.BorderColor = brd_GreenColor;
             btn.FlatAppearance.BorderSize = 2;
         }
 
@@ -677,7 +677,7 @@ namespace Publicacao
         private void button3_MouseEnter(object sender, EventArgs e)
         {
             var btn = (Button)sender;
-            btn.BackColor = Color.FromArgb(160, 220, 204);
+            btn.BackColor = brd_GreenColor;
             btn.FlatAppearance.BorderSize = 2;
         }
 
@@ -691,7 +691,7 @@ namespace Publicacao
         private void bt_fechar_MouseEnter(object sender, EventArgs e)
         {
             var btn = (Button)sender;
-            btn.BackColor = Color.FromArgb(160, 220, 204);
+            btn.BackColor = brd_GreenColor;
             btn.FlatAppearance.BorderSize = 2;
         }
 
@@ -705,8 +705,8 @@ namespace Publicacao
         private void btnBuscarInfCli_MouseEnter(object sender, EventArgs e)
         {
             var btn = (Button)sender;
-            btn.BackColor = Color.FromArgb(160, 220, 204);
-            btn.FlatAppearance.BorderColor = Color.FromArgb(160, 220, 204);
+            btn.BackColor = brd_GreenColor;
+            btn.FlatAppearance.BorderColor = brd_GreenColor;
             btn.FlatAppearance.BorderSize = 2;
         }
 

@@ -278,10 +278,10 @@ namespace Publicacao
 
         private void panel_form_Paint(object sender, PaintEventArgs e)
         {
-            ControlPaint.DrawBorder(e.Graphics, panel_form.ClientRectangle, brd_form, 1, ButtonBorderStyle.Solid,
-                                            brd_form, 1, ButtonBorderStyle.Solid,
-                                            brd_form, 1, ButtonBorderStyle.Solid,
-                                            brd_form, 1, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, panel_form.ClientRectangle, brd_form, borderWidth, ButtonBorderStyle.Solid,
+                                            brd_form, borderWidth, ButtonBorderStyle.Solid,
+                                            brd_form, borderWidth, ButtonBorderStyle.Solid,
+                                            brd_form, borderWidth, ButtonBorderStyle.Solid);
         }
 
         private void panel_footer_Paint(object sender, PaintEventArgs e)
@@ -618,8 +618,8 @@ namespace Publicacao
         private void button1_MouseEnter(object sender, EventArgs e)
         {
             Button button = (Button)sender;
-            button.BackColor = Color.FromArgb(160, 220, 204);
-            button.FlatAppearance.BorderColor = Color.FromArgb(160, 220, 204);
+            button.BackColor = brd_GreenColor;
+            button.FlatAppearance.BorderColor = brd_GreenColor;
 
             button.FlatAppearance.BorderSize = 2;
         }
@@ -635,8 +635,8 @@ namespace Publicacao
         private void button2_MouseEnter(object sender, EventArgs e)
         {
             Button button = (Button)sender;
-            button.BackColor = Color.FromArgb(160, 220, 204);
-            button.FlatAppearance.BorderColor = Color.FromArgb(160, 220, 204);
+            button.BackColor = brd_GreenColor;
+            button.FlatAppearance.BorderColor = brd_GreenColor;
 
             button.FlatAppearance.BorderSize = 2;
         }
@@ -652,7 +652,7 @@ namespace Publicacao
         private void button3_MouseEnter(object sender, EventArgs e)
         {
             Button button = (Button)sender;
-            button.BackColor = Color.FromArgb(160, 220, 204);
+            button.BackColor = brd_GreenColor;
 
             button.FlatAppearance.BorderSize = 2;
         }
@@ -667,7 +667,7 @@ namespace Publicacao
         private void bt_fechar_MouseEnter(object sender, EventArgs e)
         {
             Button button = (Button)sender;
-            button.BackColor = Color.FromArgb(160, 220, 204);
+            button.BackColor = brd_GreenColor;
 
             button.FlatAppearance.BorderSize = 2;
         }
@@ -682,8 +682,8 @@ namespace Publicacao
         private void btnBuscarInfCli_MouseEnter(object sender, EventArgs e)
         {
             Button button = (Button)sender;
-            button.BackColor = Color.FromArgb(160, 220, 204);
-            button.FlatAppearance.BorderColor = Color.FromArgb(160, 220, 204);
+            button.BackColor = brd_GreenColor;
+            button.FlatAppearance.BorderColor = brd_GreenColor;
 
             button.FlatAppearance.BorderSize = 2;
         }
