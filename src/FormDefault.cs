@@ -30,7 +30,7 @@ namespace Publicacao
         private Panel TabPanelSelecionado;
 
         private string itemSelecionado;
-        private Dictionary<string, List<string>> itemSelecionados;
+        private Dictionary<string, List<string>> versoesPorProduto;
 
         private ManagedPipelineMode pipeline;
         private bool isEnable32bit;
@@ -90,12 +90,12 @@ namespace Publicacao
         private void CarregarProdutosDropDown()
         {
             //carrega os items definidos
-            itemSelecionados = new Dictionary<string, List<string>>();
+            versoesPorProduto = new Dictionary<string, List<string>>();
             // Each product key maps to its selectable versions. The constructor selects index 0 of
             // both combos, so this dictionary must not be empty.
-            itemSelecionados.Add("ApiCLient", new List<string>() { "1.0" });
+            versoesPorProduto.Add("ApiCLient", new List<string>() { "1.0" });
 
-            cbProdutos.Items.AddRange(itemSelecionados.Keys.ToArray());
+            cbProdutos.Items.AddRange(versoesPorProduto.Keys.ToArray());
         }
 
         private void txtVelvibexId_Leave(object sender, EventArgs e)
@@ -136,7 +136,7 @@ namespace Publicacao
 
             // Keys are unique, so this yields at most one version list. The version combo is
             // cleared first, so switching products never mixes versions.
-            var itensDeVersao = itemSelecionados.Where(x => x.Key.Equals(produto)).Select(x => x.Value).ToArray();
+            var itensDeVersao = versoesPorProduto.Where(x => x.Key.Equals(produto)).Select(x => x.Value).ToArray();
 
             foreach (List<string> item in itensDeVersao)
             {

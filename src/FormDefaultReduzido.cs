@@ -25,7 +25,7 @@ namespace Publicacao
         private Panel PanelSelecionado;
         private Panel TabPanelSelecionado;
         private string itemSelecionado;
-        private Dictionary<string, List<string>> itemSelecionados;
+        private Dictionary<string, List<string>> versoesPorProduto;
         private ManagedPipelineMode pipeline;
         private bool isEnable32bit;
         MultiConexao multiConexao = new MultiConexao();
@@ -77,9 +77,9 @@ namespace Publicacao
         /// </summary>
         private void CarregarProdutosDropDown()
         {
-            itemSelecionados = new Dictionary<string, List<string>>();
-            itemSelecionados.Add("ApiCLient", new List<string> { "1.0" });
-            cbProdutos.Items.AddRange(itemSelecionados.Keys.ToArray());
+            versoesPorProduto = new Dictionary<string, List<string>>();
+            versoesPorProduto.Add("ApiCLient", new List<string> { "1.0" });
+            cbProdutos.Items.AddRange(versoesPorProduto.Keys.ToArray());
         }
 
         private void txtVelvibexId_Leave(object sender, EventArgs e)
@@ -107,7 +107,7 @@ namespace Publicacao
         }
 
         /// <summary>
-        /// The version list is rebuilt from itemSelecionados for the chosen product. The selection
+        /// The version list is rebuilt from versoesPorProduto for the chosen product. The selection
         /// and text are cleared first so a version from the previous product does not remain shown.
         /// </summary>
         private void cbProdutos_SelectedIndexChanged(object sender, EventArgs e)
@@ -119,7 +119,7 @@ namespace Publicacao
             cbProdutoVersao.SelectedText = string.Empty;
             cbProdutoVersao.SelectedValue = null;
             cbProdutoVersao.Text = string.Empty;
-            foreach (var items in itemSelecionados.Where(x => x.Key.Equals(produto)).Select(x => x.Value).ToArray())
+            foreach (var items in versoesPorProduto.Where(x => x.Key.Equals(produto)).Select(x => x.Value).ToArray())
             {
                 foreach (var item in items)
                 {
