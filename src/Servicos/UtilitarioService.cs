@@ -90,8 +90,8 @@ namespace Publicacao.Servicos
         {
             ConexaoDBService objConexaoDBService = new ConexaoDBService(_multiConexao);
             string qryScript = "select cfg_pixeonid from cfg";
-            DataRow drosResultado = objConexaoDBService.execConsulta(qryScript);
-            if (drosResultado != null && drosResultado["cfg_pixeonid"].ToString().Length > 0) return drosResultado["cfg_pixeonid"].ToString();
+            DataRow drResultado = objConexaoDBService.execConsulta(qryScript);
+            if (drResultado != null && drResultado["cfg_pixeonid"].ToString().Length > 0) return drResultado["cfg_pixeonid"].ToString();
             else return "";
         }
 
@@ -99,8 +99,8 @@ namespace Publicacao.Servicos
         {
             ConexaoDBService objConexaoDBService = new ConexaoDBService(_multiConexao);
             string qryScript = "select cfg_clt_cod_mw20 from cfg";
-            DataRow drosResultado = objConexaoDBService.execConsulta(qryScript);
-            if (drosResultado != null && drosResultado["cfg_clt_cod_mw20"].ToString().Length > 0) return drosResultado["cfg_clt_cod_mw20"].ToString();
+            DataRow drResultado = objConexaoDBService.execConsulta(qryScript);
+            if (drResultado != null && drResultado["cfg_clt_cod_mw20"].ToString().Length > 0) return drResultado["cfg_clt_cod_mw20"].ToString();
             else return "";
         }
 
@@ -126,7 +126,7 @@ namespace Publicacao.Servicos
             {
                 try
                 {
-                    Constantes.TokenDbSync = sResult[1].ToString();
+                    Constantes.TokenDbSync = sResult[1];
                 }
                 catch (Exception)
                 {
@@ -159,7 +159,7 @@ namespace Publicacao.Servicos
             {
                 try
                 {
-                    Console.WriteLine(sResult[1].ToString());
+                    Console.WriteLine(sResult[1]);
                     return sResult;
                 }
                 catch (Exception ex)
@@ -201,7 +201,7 @@ namespace Publicacao.Servicos
             {
                 try
                 {
-                    jwtResponse = JsonConvert.DeserializeObject<JwtResponse>(sResult[1].ToString());
+                    jwtResponse = JsonConvert.DeserializeObject<JwtResponse>(sResult[1]);
                     // Creation time is taken locally after the response arrives, so the computed
                     // expiry is slightly later than the server's.
                     jwtResponse.dataCriacao = DateTime.Now;
@@ -255,7 +255,7 @@ namespace Publicacao.Servicos
                 string[] sResult = requisicao(url, "POST", "application/json", "*/*", Serializar(crmSearchRequest), headers);
                 if (sResult[0].ToUpper().Equals("OK"))
                 {
-                    return JsonConvert.DeserializeObject<CrmSearchResponse>(sResult[1].ToString());
+                    return JsonConvert.DeserializeObject<CrmSearchResponse>(sResult[1]);
 
                 }
                 else
@@ -279,7 +279,7 @@ namespace Publicacao.Servicos
 
             ConexaoDBService conService = new ConexaoDBService(_multiConexao);
             GrProComService grProComService = new GrProComService(conService);
-            var configuracao = grProComService.ObterConfiguracaoPorProduto(Constantes.Smart, Constantes.ambiente);
+            grProComService.ObterConfiguracaoPorProduto(Constantes.Smart, Constantes.ambiente);
 
             AutenticarJwtDbSync();
 
@@ -309,7 +309,7 @@ namespace Publicacao.Servicos
         {
             ConexaoDBService conService = new ConexaoDBService(_multiConexao);
             GrProComService grProComService = new GrProComService(conService);
-            var configuracao = grProComService.ObterConfiguracaoPorProduto(Constantes.Smart, Constantes.ambiente);
+            grProComService.ObterConfiguracaoPorProduto(Constantes.Smart, Constantes.ambiente);
 
 
             string url = Constantes.DbSyncApiUrl + "/api/gerenciadorlicencas/download-versao";
@@ -337,7 +337,7 @@ namespace Publicacao.Servicos
         {
             ConexaoDBService conService = new ConexaoDBService(_multiConexao);
             GrProComService grProComService = new GrProComService(conService);
-            var configuracao = grProComService.ObterConfiguracaoPorProduto(Constantes.Smart, Constantes.ambiente);
+            grProComService.ObterConfiguracaoPorProduto(Constantes.Smart, Constantes.ambiente);
 
             string url = Constantes.DbSyncApiUrl + "/api/gerenciadorlicencas/download-versao";
             Dictionary<string, string> headers = new Dictionary<string, string>();
@@ -442,18 +442,14 @@ namespace Publicacao.Servicos
                     }
                 }
 
-                System.Net.HttpWebResponse ResponseAPI;
-
-                ResponseAPI = (System.Net.HttpWebResponse)RequestAPI.GetResponse();
-                using (System.Net.WebResponse response = ResponseAPI)
+                using (System.Net.HttpWebResponse ResponseAPI = (System.Net.HttpWebResponse)RequestAPI.GetResponse())
                 {
-                    System.Net.HttpWebResponse httpResponse = (System.Net.HttpWebResponse)response;
-                    using (Stream data = response.GetResponseStream())
+                    using (Stream data = ResponseAPI.GetResponseStream())
                     using (var reader = new StreamReader(data, System.Text.Encoding.UTF8))
                     {
                         ret[0] = "ok";
                         ret[1] = reader.ReadToEnd();
-                        ret[2] = Convert.ToInt32(httpResponse.StatusCode).ToString();
+                        ret[2] = Convert.ToInt32(ResponseAPI.StatusCode).ToString();
                     }
 
                 }
@@ -625,47 +621,47 @@ namespace Publicacao.Servicos
         /// </summary>
         public void IniReader()
         {
-            string str = string.Empty;
+            string conteudo = string.Empty;
             if (Constantes.collationIni.Trim().Equals(""))
             {
-                str = File.ReadAllText(this.pathIni);
+                conteudo = File.ReadAllText(this.pathIni);
             }
             else
             {
-                str = File.ReadAllText(this.pathIni, Encoding.Default);
+                conteudo = File.ReadAllText(this.pathIni, Encoding.Default);
             }
-            Dictionary<string, string> dictionary = new Dictionary<string, string>(StringComparer.InvariantCultureIgnoreCase);
-            this.ini[""] = dictionary;
+            Dictionary<string, string> secao = new Dictionary<string, string>(StringComparer.InvariantCultureIgnoreCase);
+            this.ini[""] = secao;
             // Splitting on \n and trimming also removes trailing \r from CRLF files; blank lines
             // are dropped.
-            foreach (string line in (from t in str.Split(new string[]
+            foreach (string line in (from t in conteudo.Split(new string[]
             {
                 "\n"
             }, StringSplitOptions.RemoveEmptyEntries)
                                      where !string.IsNullOrWhiteSpace(t)
-                                     select t.Trim()).ToArray<string>())
+                                     select t.Trim()).ToArray())
             {
                 if (!line.StartsWith(";"))
                 {
                     if (line.StartsWith("[") && line.EndsWith("]"))
                     {
-                        dictionary = new Dictionary<string, string>(StringComparer.InvariantCultureIgnoreCase);
+                        secao = new Dictionary<string, string>(StringComparer.InvariantCultureIgnoreCase);
                         // The section name is the text between the first and last bracket, e.g.
                         // [Banco] gives Banco.
-                        this.ini[line.Substring(1, line.LastIndexOf("]") - 1)] = dictionary;
+                        this.ini[line.Substring(1, line.LastIndexOf("]") - 1)] = secao;
                     }
                     else
                     {
-                        int num = line.IndexOf("=");
-                        if (num == -1)
+                        int posicaoIgual = line.IndexOf("=");
+                        if (posicaoIgual == -1)
                         {
-                            dictionary[line] = "";
+                            secao[line] = "";
                         }
                         else
                         {
                             // Only the first = separates key and value, e.g. a=b=c gives key a and
                             // value b=c; neither side is trimmed further.
-                            dictionary[line.Substring(0, num)] = line.Substring(num + 1);
+                            secao[line.Substring(0, posicaoIgual)] = line.Substring(posicaoIgual + 1);
                         }
                     }
                 }
@@ -690,7 +686,7 @@ namespace Publicacao.Servicos
                             n
                         })
                                                   where o.n > 0
-                                                  select o.o).ToArray<string>())
+                                                  select o.o).ToArray())
                     }).ToDictionary(o => o.key, o => o.value);
         }
         public string GetValue(string key)
@@ -719,7 +715,7 @@ namespace Publicacao.Servicos
             {
                 return new string[0];
             }
-            return this.ini[section].Keys.ToArray<string>();
+            return this.ini[section].Keys.ToArray();
         }
         /// <summary>
         /// Leaves out the unnamed section that holds entries without a header.
@@ -728,7 +724,7 @@ namespace Publicacao.Servicos
         {
             return (from t in this.ini.Keys
                     where t != ""
-                    select t).ToArray<string>();
+                    select t).ToArray();
         }
 
         /// <summary>
