@@ -57,7 +57,7 @@ namespace Publicacao
             {
                 // Every read of this property re-reads the INI file and rebuilds the list, so
                 // callers that need a stable list should read it once and keep the result.
-                var pathsConsideroveis = ConfigurationSettings.AppSettings["MultiConexao"];
+                var sufixosConexoes = ConfigurationSettings.AppSettings["MultiConexao"];
 
                 var multiConexoes =  new List<MultiConexao>();
 
@@ -76,8 +76,7 @@ namespace Publicacao
                 // empty ELogPass keeps the plain one.
                 if (mc.elogpass.Length > 0)
                 {
-                    var senhaDescrypt = RecuperarElogpass(mc.elogpass);
-                    mc.logpass = senhaDescrypt;
+                    mc.logpass = RecuperarElogpass(mc.elogpass);
                 }
                 
                 mc.database = us.GetValue("Database", "SMART", "");
@@ -94,32 +93,31 @@ namespace Publicacao
 
                 // A missing "MultiConexao" app setting gives null here and Trim throws, so the key
                 // must exist, even if empty.
-                if (pathsConsideroveis.Trim().Length > 0)
+                if (sufixosConexoes.Trim().Length > 0)
                 {
                     // Each comma-separated entry is appended to the base key names, so "2,3" reads
                     // ServerName2, Database2, then ServerName3, Database3. Spaces are not trimmed,
                     // so "2, 3" looks up "ServerName 3".
-                    var paths = pathsConsideroveis.Split(',');
-                    foreach (var pathConsideravel in paths)
+                    var sufixos = sufixosConexoes.Split(',');
+                    foreach (var sufixo in sufixos)
                     {
                         mc = new MultiConexao();
-                        mc.serverName = us.GetValue("ServerName" + pathConsideravel, "SMART", "");
-                        mc.database = us.GetValue("Database" + pathConsideravel, "SMART", "");
+                        mc.serverName = us.GetValue("ServerName" + sufixo, "SMART", "");
+                        mc.database = us.GetValue("Database" + sufixo, "SMART", "");
                         // DBMS is read from the base key for every extra connection, so all of
                         // them share the first connection's database type.
                         mc.dbms = us.GetValue("DBMS", "SMART", "");
                         mc.tipoBanco = mc.dbms;
-                        mc.dsn = us.GetValue("DSN" + pathConsideravel, "SMART", "");
-                        mc.userid = us.GetValue("UserId" + pathConsideravel, "SMART", "");
-                        mc.logpass = us.GetValue("LogPass" + pathConsideravel, "SMART", "");
+                        mc.dsn = us.GetValue("DSN" + sufixo, "SMART", "");
+                        mc.userid = us.GetValue("UserId" + sufixo, "SMART", "");
+                        mc.logpass = us.GetValue("LogPass" + sufixo, "SMART", "");
 
 
                         mc.elogpass = string.Empty;
-                        mc.elogpass = us.GetValue("ELogPass" + pathConsideravel, "SMART", "");
+                        mc.elogpass = us.GetValue("ELogPass" + sufixo, "SMART", "");
                         if (mc.elogpass.Length > 0)
                         {
-                            var senhaDescrypt = RecuperarElogpass(mc.elogpass);
-                            mc.logpass = senhaDescrypt;
+                            mc.logpass = RecuperarElogpass(mc.elogpass);
                         }
 
                         if (mc.serverName.Trim().Length > 0 && mc.database.Trim().Length > 0)
