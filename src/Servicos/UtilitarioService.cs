@@ -783,7 +783,7 @@ namespace Publicacao.Servicos
                 else
                 {
                     Site defaultSite = manager.Sites.First(s => s.Id == 1);
-                    var app = defaultSite.Applications.Add("/" + websiteName, phyPath);
+                    defaultSite.Applications.Add("/" + websiteName, phyPath);
                     defaultSite.Applications["/" + websiteName].ApplicationPoolName = appPool;
                     try
                     {
